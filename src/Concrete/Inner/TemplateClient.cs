@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Net.Http;
 using System.Threading.Tasks;
 using Server.Base.Localization.SDK.Abstract.Inner;
 using Server.Base.Localization.SDK.Models.Responses;
