@@ -12,6 +12,8 @@ namespace Server.Base.Localization.SDK.Tests
 
             Assert.Equal("Ivanov Ivan Petrovich", client.DisplayName("Ivan", "Ivanov", "Petrovich", "ru"));
             Assert.Equal("John Quincy Adams", client.DisplayName("John", "Adams", "Quincy", "en"));
+            Assert.Equal("Ivanov Ivan", client.DisplayName("Ivan", "Ivanov", null, "ru"));
+            Assert.Equal("John Adams", client.DisplayName("John", "Adams", "", "en"));
         }
     }
 }

@@ -12,16 +12,14 @@ namespace Server.Base.Localization.SDK.Concrete.Inner
         {
             if (language == "ru")
             {
-                // Parts are always joined with single spaces, so a null or empty middle name
-                // leaves a double space, as in "Ivanov Ivan ".
                 return lastName + " "
-                                + firstName + " "
-                                + middleName;
+                                + firstName
+                                + (string.IsNullOrEmpty(middleName) ? "" : " " + middleName);
             }
             else
             {
                 return firstName + " "
-                                 + middleName + " "
+                                 + (string.IsNullOrEmpty(middleName) ? "" : middleName + " ")
                                  + lastName;
             }
         }
